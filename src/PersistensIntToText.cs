@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class PersistensIntToText : MonoBehaviour {
+	
+	public string persistensName;
+	public int defaultValue = 0;
+	void Start () {
+		// Read once at start; later changes to the saved value are not shown.
+		GetComponent<UnityEngine.UI.Text>().text = string.Empty + PlayerPrefs.GetInt(persistensName,defaultValue);
+	}
+}
