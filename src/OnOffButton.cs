@@ -17,7 +17,7 @@ public class OnOffButton : ButtonScript {
 
 	public override void OnClick() {
 		if(loopState)
-			setIcon( (++currState)%stateCount);
+			setIcon( currState=(++currState)%stateCount);
 		else if(currState < stateCount - 1)
 			setIcon(++currState);
 
