@@ -17,7 +17,7 @@ public class OnOffButton : ButtonScript {
 
 	public override void OnClick() {
 		if(loopState)
-			setIcon( currState=(++currState)%stateCount);
+			setIcon( currState=(currState+1)%stateCount);
 		else if(currState < stateCount - 1)
 			setIcon(++currState);
 
